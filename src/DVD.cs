@@ -48,8 +48,7 @@ namespace lab_2
         public override void Print()
         {
             base.Print();
-            // No space follows the label, so the value prints directly against it.
-            Console.WriteLine("скорость чтения{0}\nскорость записи{1}", speedR, speedW);
+            Console.WriteLine("скорость чтения {0}\nскорость записи {1}", speedR, speedW);
         }
 
     }

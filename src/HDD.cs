@@ -46,8 +46,7 @@ namespace lab_2
         public override void Print()
         {
             base.Print();
-            // Labels have no separator before the value.
-            Console.WriteLine("объем памяти{0}\nскорость USB{1}", size, speedUSB);
+            Console.WriteLine("объем памяти {0}\nскорость USB {1}", size, speedUSB);
         }
     }
 }
