@@ -11,7 +11,7 @@ namespace lab_2
         protected string name;
         protected string manufacturer, model;
         protected int number;
-        protected float prise;
+        protected float price;
 
         /// <summary>
         /// Prompts run in a fixed order: name, manufacturer, model, count, price. Bad numeric input
@@ -22,7 +22,7 @@ namespace lab_2
             Console.Write("название (string): ");
             this.Name = Console.ReadLine();
             Console.Write("изготовитель (string): ");
-            this.Manufactured = Console.ReadLine();
+            this.Manufacturer = Console.ReadLine();
             Console.Write("модель (string): ");
             this.Model = Console.ReadLine();
             Console.Write("количество (int): ");
@@ -30,7 +30,7 @@ namespace lab_2
             Console.Write("цена (float): ");
             // float.Parse uses the current culture, so the decimal separator expected depends on
             // system settings.
-            this.Prise = float.Parse(Console.ReadLine());
+            this.Price = float.Parse(Console.ReadLine());
         }
         
         public string Name
@@ -45,7 +45,7 @@ namespace lab_2
             }
         }
 
-        public string Manufactured
+        public string Manufacturer
         {
             get
             {
@@ -81,15 +81,15 @@ namespace lab_2
             }
         }
 
-        public float Prise
+        public float Price
         {
             get
             {
-                return prise;
+                return price;
             }
             set
             {
-                prise = value;
+                price = value;
             }
         }
 
@@ -98,7 +98,7 @@ namespace lab_2
         /// </summary>
         public virtual void Print()
         {
-            Console.WriteLine("наименование носителя {0}\nимя производителя {1}\nмодель {2}\nколичество {3}\nцена {4}", name, manufacturer, model, number, prise);
+            Console.WriteLine("наименование носителя {0}\nимя производителя {1}\nмодель {2}\nколичество {3}\nцена {4}", name, manufacturer, model, number, price);
         }
     }
 }
