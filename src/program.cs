@@ -13,7 +13,7 @@ namespace lab_2
 
         static void Main(string[] args)
         {
-            int userChouise, add;
+            int userChoice, add;
 
             // Items keep insertion order and duplicate names are allowed.
             List<Carrier> mList = new List<Carrier>();
@@ -29,8 +29,8 @@ namespace lab_2
                     "0-выход\n" +
                     "::>");
                 // Non-numeric input throws and ends the program.
-                userChouise = int.Parse(Console.ReadLine());
-                if (userChouise == 1)
+                userChoice = int.Parse(Console.ReadLine());
+                if (userChoice == 1)
                 {
                     // Keeps adding items until 0; an unknown choice shows an error and asks again.
                     while (true)
@@ -63,7 +63,7 @@ namespace lab_2
                         }
                     }
                 }
-                else if (userChouise == 2)
+                else if (userChoice == 2)
                 {
                     Console.Clear();
                     // An empty list prints nothing but the prompt to continue.
@@ -75,7 +75,7 @@ namespace lab_2
                     Console.WriteLine("Press enter...");
                     Console.ReadLine();
                 }
-                else if (userChouise == 3)
+                else if (userChoice == 3)
                 {
                     Console.Clear();
                     Console.Write("какое название(имя) искать (string):\n::>");
@@ -94,7 +94,7 @@ namespace lab_2
                     Console.WriteLine("Press enter...");
                     Console.ReadLine();
                 }
-                else if (userChouise == 4)
+                else if (userChoice == 4)
                 {
                     Console.Write("прибор с каким названием(именем) удалять (string):\n::>");
                     SearchAndChange = Console.ReadLine();
@@ -108,7 +108,7 @@ namespace lab_2
                     Console.WriteLine("Press enter...");
                     Console.ReadLine();
                 }
-                else if (userChouise == 5)
+                else if (userChoice == 5)
                 {
                     Console.Clear();
                     Console.Write("название того что искать и изменять:\n::>");
@@ -125,7 +125,7 @@ namespace lab_2
                     Console.WriteLine("Press enter...");
                     Console.ReadLine();
                 }
-                else if (userChouise == 0)
+                else if (userChoice == 0)
                 {
                     break;
                 }
@@ -140,9 +140,9 @@ namespace lab_2
         /// <summary>
         /// Predicate for FindIndex; compares against SearchAndChange with ordinal string equality.
         /// </summary>
-        private static bool FindName(Carrier count)
+        private static bool FindName(Carrier carrier)
         {
-            if (count.Name == SearchAndChange)
+            if (carrier.Name == SearchAndChange)
                 return true;
             else
                 return false;
