@@ -35,7 +35,6 @@ namespace lab_2
                     // Keeps adding items until 0; an unknown choice shows an error and asks again.
                     while (true)
                     {
-                        add = 0;
                         Console.Clear();
                         Console.Write("какой прибор добавить?\n1-DVD \n2-HDD \n3-Flash \n0-Хватит добавлять, пора действовать. \n::>");
                         add = int.Parse(Console.ReadLine());
